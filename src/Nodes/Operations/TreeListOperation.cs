@@ -1,0 +1,59 @@
+namespace DevExpress.XtraTreeList.Nodes.Operations {
+	public class TreeListOperationFindNodeCloneByID: TreeListOperationFindNodeByID	{
+		TreeListNode	nodeParent;		// 'this' node in clone.
+		public TreeListOperationFindNodeCloneByID(int nodeID, TreeListNode nodeParent): base(nodeID){
+			this.nodeParent = nodeParent;
+		}
+		public override bool NeedsVisitChildren(TreeListNode node){
+			// The skipped node's subtree is never searched, so neither it nor its descendants can
+			// match.
+			return node != nodeParent;
+		}
+		public override void Execute(TreeListNode node){
+			if (node != nodeParent)
+				base.Execute(node);
+		}
+	}
+
+	public class TreeListOperationFindNodeByFieldVal: TreeListOperation {
+		TreeListNode	node;
+		object			val;
+		string			fieldName;
+		public TreeListOperationFindNodeByFieldVal(object val, string fieldName){
+			this.val = val;
+			this.fieldName = fieldName;
+			node = null;
+		}
+		public override void Execute(TreeListNode node) {
+			// val must not be null, because Equals is called on it.
+			if( val.Equals( node[fieldName]))
+				this.node = node;
+		}
+		public override bool CanContinueIteration(TreeListNode node) {
+			// Iteration stops at the first match.
+			return Node == null;
+		}
+		public TreeListNode Node {get {return node;}}
+	}
+
+	public class TreeListOperationBoundSynchronizeNodesID:TreeListOperationSynchronizeNodesID {
+		int indexTo;
+		/// <summary>
+		/// The base gets the smaller index as its lower bound, and the swap below keeps indexTo as
+		/// the upper bound. For example, (10, 2, 5) shifts IDs 5 through 10 by 2.
+		/// </summary>
+		public TreeListOperationBoundSynchronizeNodesID(int indexFrom, int step, int indexTo): base(System.Math.Min(indexFrom, indexTo), step) {
+			if (indexTo < indexFrom) {
+				int t = indexFrom;
+				indexFrom = indexTo;
+				indexTo = t;
+			}
+			this.indexTo = indexTo;
+		}
+		public override void Execute(TreeListNode node) {
+			// Both bounds are inclusive.
+			if (node.Id >= fIndexFrom && node.Id <= indexTo)
+				node.SetId(node.Id + fStep);
+		}
+	}
+}
