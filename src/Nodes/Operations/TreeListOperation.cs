@@ -1,4 +1,38 @@
 namespace DevExpress.XtraTreeList.Nodes.Operations {
+	public abstract class TreeListOperation {
+		public abstract void Execute(TreeListNode node);
+		public virtual bool NeedsVisitChildren(TreeListNode node) {return true;}
+		public virtual bool CanContinueIteration(TreeListNode node) {return true;}
+	}
+
+	public class TreeListOperationFindNodeByID: TreeListOperation {
+		TreeListNode	node;
+		int				nodeID;
+		public TreeListOperationFindNodeByID(int nodeID){
+			this.nodeID = nodeID;
+		}
+		public override void Execute(TreeListNode node) {
+			if (node.Id == nodeID)
+				this.node = node;
+		}
+		public override bool CanContinueIteration(TreeListNode node) {
+			return Node == null;
+		}
+		public TreeListNode Node {get {return node;}}
+	}
+
+	public class TreeListOperationSynchronizeNodesID: TreeListOperation {
+		protected int fIndexFrom, fStep;
+		public TreeListOperationSynchronizeNodesID(int indexFrom, int step) {
+			fIndexFrom = indexFrom;
+			fStep = step;
+		}
+		public override void Execute(TreeListNode node) {
+			if (node.Id >= fIndexFrom)
+				node.SetId(node.Id + fStep);
+		}
+	}
+
 	public class TreeListOperationFindNodeCloneByID: TreeListOperationFindNodeByID	{
 		TreeListNode	nodeParent;		// 'this' node in clone.
 		public TreeListOperationFindNodeCloneByID(int nodeID, TreeListNode nodeParent): base(nodeID){

@@ -1,0 +1,16 @@
+namespace DevExpress.XtraTreeList.Nodes {
+	using System.Collections;
+
+	public class TreeListNode {
+		int id;
+		Hashtable values = new Hashtable();
+		public int Id {get {return id;}}
+		public void SetId(int id) {
+			this.id = id;
+		}
+		public object this[string fieldName] {
+			get {return values[fieldName];}
+			set {values[fieldName] = value;}
+		}
+	}
+}
