@@ -4,7 +4,9 @@ namespace DevExpress.XtraTreeList.Nodes {
 	public class TreeListNode {
 		int id;
 		Hashtable values = new Hashtable();
+		ArrayList nodes = new ArrayList();
 		public int Id {get {return id;}}
+		public ArrayList Nodes {get {return nodes;}}
 		public void SetId(int id) {
 			this.id = id;
 		}

@@ -3,6 +3,14 @@ namespace DevExpress.XtraTreeList.Nodes.Operations {
 		public abstract void Execute(TreeListNode node);
 		public virtual bool NeedsVisitChildren(TreeListNode node) {return true;}
 		public virtual bool CanContinueIteration(TreeListNode node) {return true;}
+		public bool Iterate(System.Collections.IList nodes) {
+			foreach (TreeListNode node in nodes) {
+				Execute(node);
+				if (!CanContinueIteration(node) || (NeedsVisitChildren(node) && !Iterate(node.Nodes)))
+					return false;
+			}
+			return true;
+		}
 	}
 
 	public class TreeListOperationFindNodeByID: TreeListOperation {
